@@ -25,7 +25,8 @@ namespace EmployerSearch {
                 fileUrl = "http://www.licensing.example/licenses/" + keyValue + ".html";
 
                 try {
-                    htmlDoc = hw.Load(fileUrl, 100000);
+                    hw.Timeout = 100000;
+                    htmlDoc = hw.Load(fileUrl);
                 } catch (WebException e) {
                     Logger.Log("could not load page" + fileUrl + " " + e.ToString());
                 } catch (Exception ex) {

@@ -269,7 +269,8 @@ namespace EmployerSearch
             location = "http://www.bellara.com/employersearch/update_pack.html";
             try
             {
-                document = hw.Load(location, 5000);
+                hw.Timeout = 5000;
+                document = hw.Load(location);
             }
             catch (System.Net.WebException e)
             {

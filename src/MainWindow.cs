@@ -63,6 +63,10 @@ namespace EmployerSearch
         {
             InitializeComponent();
 
+            // Mono sizes an empty tool strip text box to its text, which hides it: keep the designed widths
+            toolStripKeywords.TextBox.MinimumSize = new Size(200, 0);
+            toolStripLocation.TextBox.MinimumSize = new Size(150, 0);
+
             // Get license information from registry
             _license = (AdditionRegistryLicense)LicenseManager.Validate(typeof(MainWindow), this);
 

@@ -157,10 +157,10 @@ namespace EmployerSearch {
 
    int	depth = Properties.Settings.Default.SearchDepth;
 
-   if (!Properties.Settings.Default.SearchForever) {
+   if (!Properties.Settings.Default.SearchDurationUnlimited) {
     _searchEnd = _searchStart;
-    _searchEnd.AddHours(Properties.Settings.Default.SearchDurationHours);
-    _searchEnd.AddMinutes(Properties.Settings.Default.SearchDurationMin);
+    _searchEnd = _searchEnd.AddHours(Properties.Settings.Default.SearchDurationHours);
+    _searchEnd = _searchEnd.AddMinutes(Properties.Settings.Default.SearchDurationMin);
 
    }
 
@@ -296,7 +296,7 @@ namespace EmployerSearch {
     if (_criteria.Events.SearchStopped()) {
      return;
     }
-    if (!unlimited && (_searchEnd > DateTime.Now)) {
+    if (!unlimited && (DateTime.Now > _searchEnd)) {
      _criteria.Events.StopSearch();
      return;
     }
@@ -338,10 +338,11 @@ namespace EmployerSearch {
 
   DocumentWithLinks LoadUrl (string url) {
 
-   HtmlDocument	doc = null;
+   HtmlAgilityPack.HtmlDocument	doc = null;
    try {
     HtmlWeb	client = new HtmlWeb();
-    doc = client.Load(url, Properties.Settings.Default.HTMLReqTimeout);
+    client.Timeout = Properties.Settings.Default.HTMLReqTimeout;
+    doc = client.Load(url);
     // After a redirect, url becomes the final address. That is the address stored in dwl.url and
     // logged.
     if (url != client.ResponseUri.AbsoluteUri) {
