@@ -51,7 +51,7 @@ namespace EmployerSearch
             // null becomes an empty body.
             string Body = AdditionRegistryLicense.KeyValue;
             // Escaping keeps spaces, "&" or "?" typed by the user from splitting the mailto query.
-            System.Diagnostics.Process.Start("mailto:sales@vendor.example?subject=" + Uri.EscapeDataString(Subject) + "&body=" + Uri.EscapeDataString(Body ?? ""));
+            Desktop.Open("mailto:sales@vendor.example?subject=" + Uri.EscapeDataString(Subject) + "&body=" + Uri.EscapeDataString(Body ?? ""));
 
             // Hiding rather than closing keeps this instance undisposed, so it can be shown again.
             this.Hide();

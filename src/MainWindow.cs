@@ -377,7 +377,7 @@ namespace EmployerSearch
 
             try
             {
-                Process.Start(url);
+                Desktop.Open(url);
             }
             catch (ArgumentException err)
             {
@@ -1991,7 +1991,7 @@ namespace EmployerSearch
             // If a campaign node, update name and turn off label edit
             if (treeCampaign.SelectedNode.Level == 0 && treeCampaign.LabelEdit == true)
             {
-                _campaignTableAdapter.UpdateName(e.Label, (int)treeCampaign.SelectedNode.Tag);
+                if (e.Label != null) _campaignTableAdapter.UpdateName(e.Label, (int)treeCampaign.SelectedNode.Tag);
                 treeCampaign.LabelEdit = false;
             }
         }

@@ -113,6 +113,23 @@ namespace EmployerSearch.Tests
             return window;
         }
 
+        /// <summary>The values of one of the grid's columns, named by its data property.</summary>
+        public static List<string> Column(MainWindow window, string name)
+        {
+            List<string> values = new List<string>();
+            foreach (DataGridViewRow row in Field<DataGridView>(window, "searchGridView").Rows)
+                values.Add(Convert.ToString(row.Cells[name + "DataGridViewTextBoxColumn"].Value));
+            return values;
+        }
+
+        /// <summary>Selects a tree node as a click does: by campaign index and, if given, search index.</summary>
+        public static TreeNode Select(MainWindow window, int campaign, int search = -1)
+        {
+            TreeView tree = Field<TreeView>(window, "treeCampaign");
+            tree.SelectedNode = search < 0 ? tree.Nodes[campaign] : tree.Nodes[campaign].Nodes[search];
+            return tree.SelectedNode;
+        }
+
         /// <summary>Clicks a menu item or tool strip button as the user does.</summary>
         public static void Click(object window, string item)
         {
@@ -139,7 +156,7 @@ namespace EmployerSearch.Tests
             Ui.Start();
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             Ui.Stop();
             Environment.CurrentDirectory = Path.GetTempPath();
