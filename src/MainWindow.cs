@@ -287,6 +287,7 @@ namespace EmployerSearch
             // End edit and update
             searchGridView.EndEdit();
             searchGridView.CommitEdit( DataGridViewDataErrorContexts.Commit );
+            contactBindingSource.EndEdit();
 
             // Clear the selected row 
             searchGridView.ClearSelection();
@@ -913,7 +914,7 @@ namespace EmployerSearch
                 {
                     try
                     {
-                        searchGridView.Rows.Remove(selected);
+                        contactBindingSource.Remove(selected.DataBoundItem);
                     }
                     catch (SqlCeException err)
                     {
