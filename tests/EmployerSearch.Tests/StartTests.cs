@@ -1,4 +1,9 @@
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
+using EmployerSearch.Properties;
 using Xunit;
 
 namespace EmployerSearch.Tests
@@ -22,6 +27,46 @@ namespace EmployerSearch.Tests
             window = Ui.OpenMainWindow();
             Assert.Equal(new[] { "License Warning" }, Ui.Messages.ConvertAll(m => m.Substring(0, m.IndexOf(':'))));
             Assert.Equal("C#-Texas", Ui.Field<TreeView>(window, "treeCampaign").Nodes[0].Nodes[0].Text);
+        }
+    
+
+        [Fact]
+        public void AfterTenTrialSearchesTheNextStartEndsInTheLicenceRequest()
+        {
+            using (JobSite site = new JobSite())
+            {
+                site.Pages["/search/jjj"] = JobSite.Page("No jobs", "");
+                Settings.Default["SearchSites"] = new StringCollection { site.SiteSetting };
+                MainWindow window = Ui.OpenMainWindow();
+                BackgroundWorker worker = Ui.Field<BackgroundWorker>(window, "backgroundWorker_LinkSearch");
+                Ui.Field<ToolStripTextBox>(window, "toolStripKeywords").Text = "plumber";
+                Ui.Field<ToolStripTextBox>(window, "toolStripLocation").Text = "Dallas";
+                for (int search = 0; search < 11; search++)
+                {
+                    Ui.Select(window, 0);
+                    Ui.Click(window, "buttonSearch");
+                    Ui.Pump(() => !worker.IsBusy);
+                }
+                Assert.Equal(10, site.Requests.Count);
+                Assert.StartsWith("Trail Searches Exceeded: The maximum number of trail searches (10) has been exceeded.", Ui.Messages[Ui.Messages.Count - 1]);
+                window.Close();
+            }
+
+            Ui.Messages.Clear();
+            List<string> dialogs = new List<string>();
+            Ui.OnDialog = form =>
+            {
+                dialogs.Add(form.GetType().Name);
+                form.DialogResult = DialogResult.Cancel;
+            };
+            typeof(MainWindow).Assembly.GetType("EmployerSearch.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+
+            Assert.Equal(new[]
+            {
+                "License Error: The maximum number of trial searches has been exceeded.",
+                "License Error: Invalid License, contact sales@vendor.example: 'Invalid License'",
+            }, Ui.Messages);
+            Assert.Equal(new[] { "GetLicense" }, dialogs);
         }
     }
 }
