@@ -37,7 +37,10 @@ namespace System.Data.SqlServerCe
             return builder.ConnectionString;
         }
 
-        /// <summary>False when the file is missing or is not a sound database.</summary>
+        /// <summary>
+        /// False when the file is missing or fails SQLite's check; a file that is not a database
+        /// gives SqlCeInvalidDatabaseFormatException.
+        /// </summary>
         public bool Verify()
         {
             if (!File.Exists(_path))
@@ -52,9 +55,9 @@ namespace System.Data.SqlServerCe
                     return "ok".Equals(check.ExecuteScalar());
                 }
             }
-            catch (SqliteException)
+            catch (SqliteException e)
             {
-                return false;
+                throw SqlCeException.From(e);
             }
         }
 
@@ -66,12 +69,11 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>
-        /// An SQLite file is already in the current format; anything else cannot be converted.
+        /// An SQLite file is already in the current format; Verify reports anything else.
         /// </summary>
         public void Upgrade(string destinationConnectionString)
         {
-            if (!Verify())
-                throw new SqlCeInvalidDatabaseFormatException("The database file cannot be upgraded. [ File name = " + _path + " ]", null);
+            Verify();
         }
     }
 }
