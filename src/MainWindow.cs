@@ -914,6 +914,7 @@ namespace EmployerSearch
                 {
                     try
                     {
+                        // Through the binding, so the contact row is deleted too (Mono's grid keeps it on Rows.Remove)
                         contactBindingSource.Remove(selected.DataBoundItem);
                     }
                     catch (SqlCeException err)

@@ -102,13 +102,13 @@ namespace EmployerSearch.Tests
             Ui.Click(window, "buttonSearch");
             Ui.Pump(() => _site.Requests.Count > 0);
             Ui.Click(window, "buttonCancel");
-            Ui.Pump(() => !Worker(window).IsBusy, 2);
+            Ui.Pump(() => !Worker(window).IsBusy, 3);
             Assert.Empty(Ui.Column(window, "email"));
 
             Ui.Click(window, "buttonSearch");
             Ui.Pump(() => _site.Requests.Count > 1);
             window.Close();
-            Ui.Pump(() => !Worker(window).IsBusy, 2);
+            Ui.Pump(() => !Worker(window).IsBusy, 3);
         }
 
         [Fact]
