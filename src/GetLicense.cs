@@ -53,14 +53,15 @@ namespace EmployerSearch
             // Escaping keeps spaces, "&" or "?" typed by the user from splitting the mailto query.
             Desktop.Open("mailto:sales@vendor.example?subject=" + Uri.EscapeDataString(Subject) + "&body=" + Uri.EscapeDataString(Body ?? ""));
 
-            // Hiding rather than closing keeps this instance undisposed, so it can be shown again.
-            this.Hide();
+            // Setting DialogResult ends ShowDialog (Hide does not on Mono); a modal form closed so is
+            // hidden, not disposed, so this instance can be shown again.
+            this.DialogResult = DialogResult.OK;
 
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void buttonConfigure_Click(object sender, EventArgs e)

@@ -55,23 +55,31 @@ namespace EmployerSearch.Tests
         }
 
         [Fact]
-        public void LicenseRequestHandsAMailtoLinkToTheDesktop()
+        public void LicenseRequestHandsAMailtoLinkToTheDesktopAndClosesTheDialog()
         {
             MainWindow window = Ui.OpenMainWindow();
             string preview = null;
+            Form request = null;
             Ui.OnDialog = form =>
             {
+                request = form;
                 preview = Ui.Field<TextBox>(form, "textBox_Body").Text;
                 Ui.Field<TextBox>(form, "textBox_Email").Text = "me@recruiter.example";
                 Ui.Field<TextBox>(form, "textBox_Phone").Text = "214 555 0100";
-                Ui.Field<Button>(form, "buttonRequest").PerformClick();
+                Ui.Press(form, "buttonRequest");
             };
 
             Ui.Click(window, "licenseToolStripMenuItem");
 
+            Assert.Equal(DialogResult.OK, request.DialogResult);
             Assert.Contains("Application Version:  " + Version, preview);
             Assert.Equal("mailto:sales@vendor.example?subject=License%20Request%20from%20me%40recruiter.example%20214%20555%200100&body="
                 + Uri.EscapeDataString(AdditionRegistryLicense.KeyValue), Opened(1)[0]);
+            Form about = null;
+            Ui.OnDialog = form => { about = form; form.DialogResult = DialogResult.Cancel; };
+            Ui.Click(window, "aboutToolStripMenuItem");
+            Assert.IsType<AboutBox>(about);
+            Assert.True(window.Enabled);
         }
 
         [Fact]

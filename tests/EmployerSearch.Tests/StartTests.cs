@@ -56,8 +56,8 @@ namespace EmployerSearch.Tests
             List<string> dialogs = new List<string>();
             Ui.OnDialog = form =>
             {
-                dialogs.Add(form.GetType().Name);
-                form.DialogResult = DialogResult.Cancel;
+                Ui.Press(form, "buttonCancel");
+                dialogs.Add(form.GetType().Name + " " + form.DialogResult);
             };
             typeof(MainWindow).Assembly.GetType("EmployerSearch.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 
@@ -66,7 +66,7 @@ namespace EmployerSearch.Tests
                 "License Error: The maximum number of trial searches has been exceeded.",
                 "License Error: Invalid License, contact sales@vendor.example: 'Invalid License'",
             }, Ui.Messages);
-            Assert.Equal(new[] { "GetLicense" }, dialogs);
+            Assert.Equal(new[] { "GetLicense Cancel" }, dialogs);
         }
     }
 }

@@ -135,6 +135,14 @@ namespace EmployerSearch.Tests
         {
             Field<ToolStripItem>(window, item).PerformClick();
         }
+
+        /// <summary>Clicks a dialog's button; one that only hid the dialog gets its ShowDialog ended with Abort, so the test fails rather than hangs.</summary>
+        public static void Press(Form dialog, string button)
+        {
+            Field<Button>(dialog, button).PerformClick();
+            if (dialog.Modal && dialog.DialogResult == DialogResult.None)
+                dialog.DialogResult = DialogResult.Abort;
+        }
     }
 
     /// <summary>
