@@ -231,6 +231,12 @@ namespace EmployerSearch {
     Logger.Log("starting search of: " + urlSearch);
 
 
+    // Like the pages SpiderLinks queues, the search page is checked and marked visited before it is
+    // queued, so each search page is loaded at most once.
+    if (!IsGoodUrl (urlSearch, "temp", siteURL)) {
+     continue;
+    }
+
     // The counter is raised before queueing, so it cannot read zero while the item waits in the
     // pool. If queueing fails, the increment is undone.
     searchCounterIncrement();
@@ -390,11 +396,6 @@ namespace EmployerSearch {
     SpiderThreadInfo searchInfo = threadinput as SpiderThreadInfo;
     string fullUrl = ResolveRelativeUrl (searchInfo.Base, searchInfo.URL);
 
-    // This also marks the URL as visited, so each search page is loaded at most once.
-    if (!IsGoodUrl (fullUrl, "temp", searchInfo.Base)) {
-     return;
-    }
-
     DocumentWithLinks	dwl = LoadUrl (fullUrl);
 
     if (_criteria.Events.SearchStopped()) {
@@ -485,9 +486,10 @@ namespace EmployerSearch {
      break;
     }
     link = de.Key.ToString();
+    string	fullUrl = ResolveRelativeUrl (searchInfo.FindBase ? nextUrl : searchInfo.Base, link);
 
-    // The raw link is checked and marked visited before it is resolved.
-    if (IsGoodUrl (link, de.Value.ToString(), searchInfo.Source)) {
+    // The link is resolved, then checked and marked visited against the page's base address.
+    if (IsGoodUrl (fullUrl, de.Value.ToString(), searchInfo.Base)) {
 
      try {
       // Listing patterns are tested first. Listings go to PageSpiderThread and next pages go to
@@ -495,12 +497,7 @@ namespace EmployerSearch {
       if (searchInfo.isLink (link)) {
 
        newInfo = new SpiderThreadInfo (searchInfo);
-       if (newInfo.FindBase) {
-	newInfo.URL = ResolveRelativeUrl (nextUrl, link);
-       }
-       else {
-	newInfo.URL = ResolveRelativeUrl (searchInfo.Base, link);
-       }
+       newInfo.URL = fullUrl;
        // Only listings lower Depth here. Next-page copies keep the depth, and SearchPageThread
        // lowers it after loading.
        newInfo.Depth = searchInfo.Depth - 1;
@@ -519,12 +516,7 @@ namespace EmployerSearch {
       else if (searchInfo.isNext (link)) {
 
        newInfo = new SpiderThreadInfo (searchInfo);
-       if (newInfo.FindBase) {
-	newInfo.URL = ResolveRelativeUrl (nextUrl, link);
-       }
-       else {
-	newInfo.URL = ResolveRelativeUrl (searchInfo.Base, link);
-       }
+       newInfo.URL = fullUrl;
        newInfo.Base = nextUrl;
 
        searchCounterIncrement();

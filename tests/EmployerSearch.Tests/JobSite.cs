@@ -10,7 +10,7 @@ namespace EmployerSearch.Tests
     /// <summary>
     /// A job site on 127.0.0.1 for the search tests: a search page ("search/jjj?query=", as the
     /// default site filters 1 expect) listing three job pages and a next page with a fourth. One
-    /// link is a full URL, as job sites write them too; an ignored URL matches links written so.
+    /// link is a full URL, as job sites write them too.
     /// </summary>
     sealed class JobSite : IDisposable
     {

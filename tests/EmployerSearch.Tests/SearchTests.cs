@@ -181,10 +181,10 @@ namespace EmployerSearch.Tests
             Search(window, "plumber", "Dallas");
             DataGridView grid = Ui.Field<DataGridView>(window, "searchGridView");
             grid.ClearSelection();
-            grid.Rows[Ui.Column(window, "email").IndexOf("jobs@acme-plumbing.com")].Selected = true;
+            grid.Rows[Ui.Column(window, "email").IndexOf("hiring@dallas-pipes.com")].Selected = true;
             Ui.Click(window, "ignoreEmailToolStripMenuItem");
             grid.ClearSelection();
-            grid.Rows[Ui.Column(window, "email").IndexOf("hiring@dallas-pipes.com")].Selected = true;
+            grid.Rows[Ui.Column(window, "email").IndexOf("jobs@acme-plumbing.com")].Selected = true;
             Ui.Click(window, "ignoreURLToolStripMenuItem");
             Ui.Replies["Delete Search Results"] = DialogResult.Yes;
             Ui.Click(window, "deleteToolStripMenuItem");
@@ -193,8 +193,28 @@ namespace EmployerSearch.Tests
             Search(window, "plumber", "Dallas");
 
             Assert.Equal(new[] { "careers@lonestar-drains.net" }, Ui.Column(window, "email"));
-            Assert.Contains("filter: jobs@acme-plumbing.com from " + _site.Url + "search/1001.html", Log(window));
-            Assert.Contains("filter: " + _site.Url + "search/1002.html", Log(window));
+            Assert.Contains("filter: hiring@dallas-pipes.com from " + _site.Url + "search/1002.html", Log(window));
+            Assert.Contains("filter: " + _site.Url + "search/1001.html", Log(window));
+            Assert.Single(_site.Requests.FindAll(r => r == "/search/1001.html"));
+        }
+
+        [Fact]
+        public void WithoutOffsiteLinksRelativeLinksAreFollowedAndOtherHostsLeftOut()
+        {
+            Settings.Default.FollowOffsite = false;
+            string other = "http://localhost:" + new Uri(_site.Url).Port + "/search/1005.html";
+            _site.Pages["/search/index2.html"] = JobSite.Page("Jobs: plumber, page 2", "<a href=\"/1004.html\">Drain technician</a><a href=\"" + other + "\">Welder</a>");
+            _site.Pages["/search/1005.html"] = JobSite.Page("Welder", "<p>Email jobs@weld-works.com</p>");
+            MainWindow window = Ui.OpenMainWindow();
+            Ui.Select(window, 0);
+
+            Search(window, "plumber", "Dallas");
+
+            List<string> emails = Ui.Column(window, "email");
+            emails.Sort();
+            Assert.Equal(new[] { "careers@lonestar-drains.net", "hiring@dallas-pipes.com", "jobs@acme-plumbing.com" }, emails);
+            Assert.Contains("offsite: " + other, Log(window));
+            Assert.DoesNotContain("/search/1005.html", _site.Requests);
         }
 
         [Fact]
