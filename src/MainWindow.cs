@@ -910,6 +910,8 @@ namespace EmployerSearch
             if (MessageBox.Show("These records will be perminately deleted, are you sure?", "Delete Records?",
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
             {
+                // A row still in cell edit can not be removed
+                searchGridView.EndEdit();
                 foreach (DataGridViewRow selected in searchGridView.SelectedRows)
                 {
                     try
@@ -1821,7 +1823,11 @@ namespace EmployerSearch
 
             TreeNode current = treeCampaign.SelectedNode;
             if (current != null)
+            {
+                // Save pending edits and deletions first, as changing search does: the fill drops them
+                SaveSearchTable();
                 FillSearchTable((int)current.Tag);
+            }
         }
 
         #endregion

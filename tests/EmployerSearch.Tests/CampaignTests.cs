@@ -136,6 +136,42 @@ namespace EmployerSearch.Tests
         }
 
         [Fact]
+        public void RefreshKeepsUnsavedEditsAndDeletions()
+        {
+            MainWindow window = Ui.OpenMainWindow();
+            Ui.Select(window, 0, 0);
+            DataGridView grid = Ui.Field<DataGridView>(window, "searchGridView");
+
+            Edit(grid, 0, "notes", "call back Monday");
+            Ui.Click(window, "refreshToolStripMenuItem");
+            Assert.Equal(new[] { "call back Monday" }, Ui.Column(window, "notes"));
+
+            grid.Rows[0].Selected = true;
+            Ui.Click(window, "deleteSearchToolStripMenuItem");
+            Ui.Click(window, "refreshToolStripMenuItem");
+            Assert.Empty(grid.Rows);
+            Assert.Equal(0, new contactTableAdapter().GetDataBySearch(1).Count);
+        }
+
+        [Fact]
+        public void DeleteWhileACellIsEditedDeletesTheContact()
+        {
+            MainWindow window = Ui.OpenMainWindow();
+            Ui.Select(window, 0, 0);
+            DataGridView grid = Ui.Field<DataGridView>(window, "searchGridView");
+            grid.CurrentCell = grid.Rows[0].Cells["phoneDataGridViewTextBoxColumn"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "214 555 0100";
+
+            Ui.Click(window, "deleteSearchToolStripMenuItem");
+
+            Assert.Empty(grid.Rows);
+            Ui.Select(window, 0);
+            Assert.Equal(0, new contactTableAdapter().GetDataBySearch(1).Count);
+            Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("Can not update field"));
+        }
+
+        [Fact]
         public void TheGridRefusesAnEmailWithoutAtAndAShortPhone()
         {
             MainWindow window = Ui.OpenMainWindow();
