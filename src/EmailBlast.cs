@@ -59,9 +59,9 @@ namespace EmployerSearch
 
             foreach (string address in listBoxAddresses.Items)
             {
-                // Each message gets its own attachments, since a sent attachment's stream is used up.
-                client.setAttachments(attachments);
-                if (client.send(settings.EmailFrom, address, textBoxSubject.Text, textBoxBody.Text))
+                // Each message gets its own attachments, since a sent attachment's stream is used up;
+                // a message whose attachments can't all be read is not sent.
+                if (client.setAttachments(attachments) && client.send(settings.EmailFrom, address, textBoxSubject.Text, textBoxBody.Text))
                 {
                     lock (_contactTableAdapter) _contactTableAdapter.UpdateEmailedOn(DateTime.Now, address);
                     textBoxStatus.AppendText("Sent: " + address + "\r\n");

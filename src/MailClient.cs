@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Net;
 using System.Net.Mail;
 
@@ -19,7 +20,12 @@ namespace EmployerSearch {
       }
     }
 
-    public void setAttachments(String[] filenames) {
+    // False when a file could not be attached; ErrorMsg then says why.
+    public bool setAttachments(String[] filenames) {
+      bool attached = true;
+      foreach (Attachment a in _attachments) {
+        a.Dispose();
+      }
       _attachments.Clear();
       foreach (String file in filenames) {
         if (file != null && file.Length > 0) {
@@ -29,11 +35,20 @@ namespace EmployerSearch {
             _attachments.Add(att);
           } catch (ArgumentException e) {
             _lasterr = e.Message;
+            attached = false;
           } catch (NotSupportedException e) {
             _lasterr = e.Message;
+            attached = false;
+          } catch (IOException e) {
+            _lasterr = e.Message;
+            attached = false;
+          } catch (UnauthorizedAccessException e) {
+            _lasterr = e.Message;
+            attached = false;
           }
         }
       }
+      return attached;
     }
 
     public bool send(String from, String to, String subject, String body) {
@@ -58,6 +73,8 @@ namespace EmployerSearch {
       } catch (InvalidOperationException invOpErr) {
         status = false;
         _lasterr = invOpErr.Message;
+      } finally {
+        msg.Dispose();
       }
       return status;
     }

@@ -79,7 +79,7 @@ namespace EmployerSearch.Tests
         }
 
         [Fact]
-        public void WithoutAServerEachAddressIsReportedAndKeepsNoDate()
+        public void WithoutAServerOrAnAttachmentEachAddressIsReportedAndKeepsNoDate()
         {
             Settings.Default.EmailServer = "";
             MainWindow window = Ui.OpenMainWindow();
@@ -89,6 +89,12 @@ namespace EmployerSearch.Tests
             Ui.Click(window, "blastAllToolStripMenuItem");
 
             Assert.StartsWith("Failed: sales@bellara.com ", status());
+
+            Settings.Default.EmailServer = "127.0.0.1";
+            status = SendWhenShown(Path.Combine(Folder, "gone.txt"));
+            Ui.Click(window, "blastAllToolStripMenuItem");
+
+            Assert.StartsWith("Failed: sales@bellara.com Could not find", status());
             Assert.Empty(_sink.Messages);
             Assert.Equal(DBNull.Value, new contactTableAdapter().GetDataBySearch(1).Rows[0]["emailedon"]);
         }
