@@ -118,7 +118,8 @@ namespace EmployerSearch
                         {
                             if (TrySQL(cmd, fields[2]))
                             {
-                                TrySQL(cmd, String.Format("UPDATE NOTIFICATIONS set id = {0}, installed = '{1}' WHERE ( id = {2} and type = 1 )", upgradePackNo, DateTime.Now, _lastSchemaUpdatePack));
+                                if (TrySQL(cmd, String.Format("UPDATE NOTIFICATIONS set id = {0}, installed = '{1}' WHERE ( id = {2} and type = 1 )", upgradePackNo, DateTime.Now, _lastSchemaUpdatePack)))
+                                    _lastSchemaUpdatePack = upgradePackNo;
                             }
                             else success = false;
                         }
@@ -137,7 +138,7 @@ namespace EmployerSearch
             }
             if (success)
             {
-                if (upgradePatchName.Length > 0 && (_lastProductUpgradePack < upgradePatchNo) && (_lastProductUpgradeVersion.CompareTo(upgradeVersionString) < 0))
+                if (upgradePatchName.Length > 0 && (_lastProductUpgradePack < upgradePatchNo) && (new Version(_lastProductUpgradeVersion).CompareTo(new Version(upgradeVersionString)) < 0))
                 {
                     TryUpgradeProgram(cmd, upgradePatchName, upgradePatchNo, upgradeVersionString);
                 }
@@ -197,8 +198,10 @@ namespace EmployerSearch
                     {
                         try
                         {
-                            cmd.CommandText = "UPDATE employersearch set currentversion = '" + _installedVersion + "'";
+                            cmd.CommandText = "UPDATE employersearch set currentversion = @info";
+                            cmd.Parameters.AddWithValue("@info", upgradeVersionString);
                             cmd.ExecuteNonQuery();
+                            cmd.Parameters.Clear();
                         }
                         catch (SqlCeException e)
                         {
@@ -266,7 +269,7 @@ namespace EmployerSearch
             HtmlWeb hw = new HtmlWeb();
             HtmlAgilityPack.HtmlDocument document = null;
             string location = null;
-            location = "http://www.bellara.com/employersearch/update_pack.html";
+            location = "https://www.bellara.com/employersearch/update_pack.html";
             try
             {
                 hw.Timeout = 5000;
@@ -290,7 +293,7 @@ namespace EmployerSearch
 
         private bool UpgradeProgram(String upgradePatchName)
         {
-            String patchurl = "http://www.bellara.com/employersearch/" + upgradePatchName;
+            String patchurl = "https://www.bellara.com/employersearch/" + upgradePatchName;
             try
             {
                 byte[] buffer = new byte[4096];
