@@ -56,7 +56,7 @@ namespace EmployerSearch
 
   private void Help_Load(object sender, EventArgs e)
   {
-   string	path = Application.StartupPath + "/README.rtf";
+   string	path = Application.LocalUserAppDataPath + "/README.rtf";
    StreamWriter       tempfile = System.IO.File.CreateText(path);
    tempfile.Write (Properties.Resources.README);
    tempfile.Close();

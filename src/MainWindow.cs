@@ -482,7 +482,7 @@ namespace EmployerSearch
             int campaignIndex = 0;
 
             // Find campaign node
-            if (treeCampaign.SelectedNode.Level >= 1)
+            if (treeCampaign.SelectedNode != null && treeCampaign.SelectedNode.Level >= 1)
             {
                 campaignNode = treeCampaign.SelectedNode.Parent;
                 campaignIndex = campaignNode.Index;
@@ -492,7 +492,7 @@ namespace EmployerSearch
                 }
 
             }
-            else if (treeCampaign.SelectedNode.Level == 0)
+            else if (treeCampaign.SelectedNode != null && treeCampaign.SelectedNode.Level == 0)
             {
                 campaignNode = treeCampaign.SelectedNode;
                 campaignIndex = campaignNode.Index;
@@ -568,6 +568,7 @@ namespace EmployerSearch
         {
             TreeNode currentNode = treeCampaign.SelectedNode;
             DialogResult res;
+            if (currentNode == null) return;
 
             if (currentNode.Level > 0)
             {
@@ -705,7 +706,7 @@ namespace EmployerSearch
             }
 
             // Locate the campaign node
-            if (selected.Level > 0)
+            if (selected != null && selected.Level > 0)
                 campaign = selected.Parent;
             else
                 campaign = selected;
@@ -871,7 +872,7 @@ namespace EmployerSearch
                 if (email.Length > 0)
                 {
                     if (!email.StartsWith("mailto:")) email = "mailto:" + email;
-                    LaunchURL("mailto:" + searchGridView[e.ColumnIndex, e.RowIndex].Value.ToString());
+                    LaunchURL(email);
                 }
             }
 
@@ -1416,6 +1417,7 @@ namespace EmployerSearch
             // Get the node underneath the mouse
 
             ToNode = ((TreeView)sender).GetNodeAt(pt);
+            if (ToNode == null) return;
 
             // Get the node that was dragged
             FromNode = (TreeNode)e.Data.GetData(typeof(System.Windows.Forms.TreeNode));
@@ -1504,8 +1506,13 @@ namespace EmployerSearch
                 return;
             }
 
-            // Read header line (get column names)
+            // Read header line (get column names); an empty file has none
             line = r.ReadLine();
+            if (line == null)
+            {
+                r.Close();
+                return;
+            }
             parts = line.Split(',');
             int count = 0;
             foreach (string s in parts)
@@ -1525,6 +1532,7 @@ namespace EmployerSearch
                 bool interior = false;
                 if (worker.CancellationPending)
                 {
+                    r.Close();
                     return;
                 }
                 // Ingore empty lines
@@ -1611,6 +1619,7 @@ namespace EmployerSearch
                     }
                 }
             }
+            r.Close();
         }
 
         private string getField(string name, Hashtable columns, string[] fields)
@@ -1793,9 +1802,9 @@ namespace EmployerSearch
                 catch (InvalidOperationException)
                 {}
             }
-            catch (Exception)
+            catch (Exception e)
             {
-
+                Logger.Log(e.ToString());
             }
         }
         #endregion
@@ -1822,7 +1831,7 @@ namespace EmployerSearch
             // Refresh the current search
 
             TreeNode current = treeCampaign.SelectedNode;
-            if (current != null)
+            if (current != null && current.Level > 0)
             {
                 // Save pending edits and deletions first, as changing search does: the fill drops them
                 SaveSearchTable();
@@ -1906,6 +1915,7 @@ namespace EmployerSearch
             {
                 // Get the campaign
                 TreeNode campaign;
+                if (treeCampaign.SelectedNode == null) return;
                 if (treeCampaign.SelectedNode.Level > 0)
                     campaign = treeCampaign.SelectedNode.Parent;
                 else
@@ -1986,6 +1996,7 @@ namespace EmployerSearch
         private void treeCampaign_DoubleClick(object sender, EventArgs e)
         {
             // Select the campaign node
+            if (treeCampaign.SelectedNode == null) return;
             if (treeCampaign.SelectedNode.Level > 0)
                 treeCampaign.SelectedNode = treeCampaign.SelectedNode.Parent;
 

@@ -26,9 +26,10 @@ namespace EmployerSearch.Tests
             Ui.OnDialog = null;
         }
 
+        /// <summary>Drops a node on another, or with none on the empty space at the tree's foot.</summary>
         private static void Drop(MainWindow window, TreeNode from, TreeNode to)
         {
-            Point point = Tree(window).PointToScreen(new Point(to.Bounds.X + 2, to.Bounds.Y + to.Bounds.Height / 2));
+            Point point = Tree(window).PointToScreen(to == null ? new Point(2, Tree(window).Height - 4) : new Point(to.Bounds.X + 2, to.Bounds.Y + to.Bounds.Height / 2));
             DragEventArgs drag = new DragEventArgs(new DataObject(from), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.Move);
             Ui.Call(window, "treeCampaign_DragDrop", Tree(window), drag);
         }
@@ -45,6 +46,9 @@ namespace EmployerSearch.Tests
         public void SelectingASearchFillsTheGridAndRefreshReloadsIt()
         {
             MainWindow window = Ui.OpenMainWindow();
+            Ui.Select(window, 0);
+            Ui.Click(window, "refreshToolStripMenuItem");
+            Assert.Empty(Ui.Column(window, "email"));
 
             Ui.Select(window, 0, 0);
             Assert.Equal(new[] { "Example Vendor" }, Ui.Column(window, "sitename"));
@@ -78,7 +82,7 @@ namespace EmployerSearch.Tests
         }
 
         [Fact]
-        public void DeletingACampaignDeletesItsSearchesAndTheirContacts()
+        public void DeletingACampaignDeletesItsSearchesAndTheirContactsAndAnEmptyTreeGetsANewOne()
         {
             MainWindow window = Ui.OpenMainWindow();
             Ui.Replies["Delete All Search Results for Campaign"] = DialogResult.Yes;
@@ -90,6 +94,15 @@ namespace EmployerSearch.Tests
             Assert.Equal(0, new campaignTableAdapter().GetData().Rows.Count);
             Assert.Equal(0, new searchTableAdapter().GetDataByID(1).Rows.Count);
             Assert.Equal(0, new contactTableAdapter().GetDataBySearch(1).Count);
+
+            Ui.Click(window, "deleteToolStripMenuItem");
+            Ui.Click(window, "runCampaignToolStripMenuItem");
+            Ui.Click(window, "renameToolStripMenuItem");
+            Ui.Field<ToolStripTextBox>(window, "toolStripKeywords").Text = "welder";
+            Ui.Field<ToolStripTextBox>(window, "toolStripLocation").Text = "Austin";
+            Ui.Click(window, "buttonSaveSearch");
+            Assert.Equal("welder-Austin", Tree(window).Nodes[0].Nodes[0].Text);
+            Assert.Equal(Tree(window).Nodes[0].Text, new campaignTableAdapter().GetData().Rows[0]["name"]);
         }
 
         [Fact]
@@ -100,6 +113,8 @@ namespace EmployerSearch.Tests
             Ui.Field<ToolStripTextBox>(window, "toolStripKeywords").Text = "welder";
             Ui.Click(window, "buttonSaveSearch");
 
+            Drop(window, Tree(window).Nodes[0].Nodes[0], null);
+            Assert.Single(Tree(window).Nodes[0].Nodes);
             Drop(window, Tree(window).Nodes[0].Nodes[0], Tree(window).Nodes[1]);
             Assert.Empty(Tree(window).Nodes[0].Nodes);
             Assert.Equal("C#-Texas", Tree(window).Nodes[1].Nodes[1].Text);

@@ -96,6 +96,11 @@ namespace EmployerSearch.Tests
             Assert.Contains("invalid:tiny@acme.example/555-01", Log(window));
             Assert.Contains("duplicate:jobs@acme.example/(214)555-0134", Log(window));
             Assert.DoesNotContain("row", Log(window));
+
+            File.WriteAllText(file, "");
+            Import(window, "empty", "Austin", file);
+            Assert.Equal("empty-Austin", Ui.Field<TreeView>(window, "treeCampaign").SelectedNode.Text);
+            Assert.Empty(Ui.Column(window, "email"));
         }
     }
 }

@@ -46,7 +46,8 @@ namespace EmployerSearch.Tests
             Ui.Click(window, "contentsToolStripMenuItem");
             Ui.Click(window, "aboutToolStripMenuItem");
 
-            Assert.StartsWith("{\\rtf1", File.ReadAllText(Path.Combine(Application.StartupPath, "README.rtf")));
+            Assert.StartsWith("{\\rtf1", File.ReadAllText(Path.Combine(Application.LocalUserAppDataPath, "README.rtf")));
+            Assert.False(File.Exists(Path.Combine(Application.StartupPath, "README.rtf")));
             Assert.Contains("Employer Search looks through job sites", help);
             Assert.DoesNotContain("\\par", help);
             Assert.Contains("Version " + Version, about);
@@ -99,12 +100,14 @@ namespace EmployerSearch.Tests
                 Ui.Call(window, "searchGridView_CellContentClick", grid, new DataGridViewCellEventArgs(index, acme));
             }
             Ui.Call(window, "searchGridView_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["urlDataGridViewTextBoxColumn"].Index, sample));
+            grid.Rows[sample].Cells["emailDataGridViewTextBoxColumn"].Value = "mailto:sales@bellara.com";
+            Ui.Call(window, "searchGridView_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["emailDataGridViewTextBoxColumn"].Index, sample));
             Ui.Call(window, "richTextBox_Output_LinkClicked", null, new LinkClickedEventArgs("http://127.0.0.1/search/jjj"));
             Ui.Call(window, "richTextBox_Output_LinkClicked", null, new LinkClickedEventArgs("ftp://127.0.0.1/x"));
 
-            string[] opened = Opened(4);
+            string[] opened = Opened(5);
             Array.Sort(opened);
-            Assert.Equal(new[] { "file:///tmp/My Employers/Acme.html", "http://127.0.0.1/search/jjj", "http://acme.example/jobs/1.html", "mailto:hr@acme.example" }, opened);
+            Assert.Equal(new[] { "file:///tmp/My Employers/Acme.html", "http://127.0.0.1/search/jjj", "http://acme.example/jobs/1.html", "mailto:hr@acme.example", "mailto:sales@bellara.com" }, opened);
             Assert.Equal(new[] { "Not a web address: Can't not open :www.bellara.com", "Not a web address: Can't not open :ftp://127.0.0.1/x" },
                 Ui.Messages.FindAll(m => m.StartsWith("Not a web address")));
 
