@@ -29,7 +29,7 @@ namespace EmployerSearch
 		private string _cacheName;
 
 		/// <summary>
-		/// docUrl must be non-null and at least 9 characters long, since getDomain indexes into it.
+		/// docUrl must be non-null.
 		/// All extraction happens here, so the properties describe the page as it was at
 		/// construction.
 		/// </summary>
@@ -63,8 +63,9 @@ namespace EmployerSearch
 
 		/// <summary>
 		/// Form-style encoding: a space becomes '+', ASCII letters and digits pass through, and any
-		/// other character becomes '%' plus the hexadecimal value of its char code. For example,
-		/// '&amp;' gives "%26" and '-' gives "%2D". A null textValue throws NullReferenceException.
+		/// other character becomes '%' plus two hexadecimal digits for each byte of its UTF-8 form.
+		/// For example, '&amp;' gives "%26", '-' gives "%2D" and 'é' gives "%C3%A9". A null
+		/// textValue throws NullReferenceException.
 		/// </summary>
 		public static string EncodeHtmlPost(string textValue)
 		{
@@ -82,7 +83,12 @@ namespace EmployerSearch
 					(c >= 'a' && c <= 'z'))
 					sEncoded += c;
 				else
-					sEncoded += "%" + string.Format("{0:X}", (int)c); 
+				{
+					// A surrogate pair is encoded as the one character it stands for.
+					string ch = Char.IsHighSurrogate(c) && i + 1 < textValue.Length ? textValue.Substring(i++, 2) : c.ToString();
+					foreach (byte b in System.Text.Encoding.UTF8.GetBytes(ch))
+						sEncoded += "%" + string.Format("{0:X2}", b);
+				}
 			}
 
 			return sEncoded;
@@ -92,15 +98,13 @@ namespace EmployerSearch
 		{
 			string newUrl = url;
 
-			int wslash = newUrl.IndexOf( "/", 9 );
+			int wslash = newUrl.IndexOf( "/", Math.Min( 9, newUrl.Length ) );
 
 			if( wslash>0 )
-			{
 				newUrl = newUrl.Substring( 0, wslash );
-				newUrl = newUrl.Replace("https://", "");
-				newUrl = newUrl.Replace("http://", "");
-				newUrl = newUrl.Replace("www.", "");
-			}
+			newUrl = newUrl.Replace("https://", "");
+			newUrl = newUrl.Replace("http://", "");
+			newUrl = newUrl.Replace("www.", "");
 
 			return newUrl;
 		}
@@ -198,7 +202,8 @@ namespace EmployerSearch
 					{
 						// i now points just past "&#", at the first expected digit. The inner loop
 						// stops on ';' with i left on it, and the outer loop's i++ then skips the
-						// ';', so "&#65;" yields 'A' and nothing more.
+						// ';', so "&#65;" yields 'A' and nothing more. Stopped on anything else, i
+						// steps back so that character is kept: "&#65 " yields "A ".
 						i += 2;
 
 						string code = "";
@@ -208,12 +213,14 @@ namespace EmployerSearch
 							if (c < '0' || c > '9') break;
 							else code += c;
 						}
+						if (i < stLen && htmlValue[i] != ';')
+							i--;
 
 						// A reference with no digits, such as "&#;", emits nothing. A value above
-						// 65535 makes Convert.ToChar throw OverflowException, and a digit run too
-						// long for Int32 makes Convert.ToInt32 throw it first.
+						// 65535, such as an emoji, gives a surrogate pair. A digit run too long for
+						// Int32 makes Convert.ToInt32 throw OverflowException.
 						if (code.Length > 0)
-							sDecoded += Convert.ToChar(Convert.ToInt32(code));
+							sDecoded += Char.ConvertFromUtf32(Convert.ToInt32(code));
 					}
 					else if (!Char.IsControl(c))
 						sDecoded += c;
@@ -233,8 +240,11 @@ namespace EmployerSearch
 		/// </summary>
 		public static Hashtable GetAreaCodes()
 		{
-			if(_areaCodes.Count==0)
-				LoadAreaCodes();
+			lock(_areaCodes)
+			{
+				if(_areaCodes.Count==0)
+					LoadAreaCodes();
+			}
 
 			return _areaCodes;
 		}

@@ -387,7 +387,7 @@ namespace EmployerSearch {
     Logger.Log ("Fatal: " + x.ToString());
    }
 
-   _linksSearched++;
+   Interlocked.Increment (ref _linksSearched);
    return dwl;
   }
 
@@ -528,7 +528,7 @@ namespace EmployerSearch {
 
       }
       else {
-	_linksIgnored++;
+	Interlocked.Increment (ref _linksIgnored);
       }
      }
      catch (Exception x) {
@@ -576,7 +576,7 @@ namespace EmployerSearch {
       if (contact.email.Contains (filteredEmail)) {
        isValid = false;
        lock (_logMessages) {
-	_contactsIgnored++;
+	Interlocked.Increment (ref _contactsIgnored);
 	_logMessages.Enqueue ("filter: " + contact.email + " from " + dwl.url);
 	break;
        }
@@ -597,7 +597,7 @@ namespace EmployerSearch {
 	  contact.file, searchInfo.Source, searchInfo.Description, "", 
 	  _searchStart, DateTime.MinValue
 	  );
-      _contactsInserted++;
+      Interlocked.Increment (ref _contactsInserted);
       if (_offline) {
        dwl.SaveToFile (searchInfo.Source, _cachePath);
       }
@@ -605,7 +605,7 @@ namespace EmployerSearch {
      }
     }
     else {
-     _contactsIgnored++;
+     Interlocked.Increment (ref _contactsIgnored);
     }
 
     // Links on a listing page are followed only while more than one depth level remains.
@@ -665,7 +665,7 @@ namespace EmployerSearch {
       _logMessages.Enqueue (why + ": " + url);
      }
     }
-    _linksIgnored++;
+    Interlocked.Increment (ref _linksIgnored);
    }
    return ok;
   }

@@ -219,6 +219,7 @@ namespace EmployerSearch.Tests
             Ui.Click(window, "ignoreEmailToolStripMenuItem");
             Ui.Click(window, "ignoreEmailDomainToolStripMenuItem");
             Ui.Click(window, "ignoreURLToolStripMenuItem");
+            Ui.Click(window, "ignoreURLDomainToolStripMenuItem");
             Ui.Click(window, "ignoreEmailToolStripMenuItem");
 
             List<string> filters = new List<string>();
@@ -227,7 +228,8 @@ namespace EmployerSearch.Tests
             Assert.Contains("1|sales@bellara.com", filters);
             Assert.Contains("1|@bellara.com", filters);
             Assert.Contains("2|www.bellara.com", filters);
-            Assert.Equal(8, filters.Count);
+            Assert.Contains("2|bellara.com", filters);
+            Assert.Equal(9, filters.Count);
             Assert.Equal("Email sales@bellara.com already ignored\r\n", Ui.Field<RichTextBox>(window, "richTextBox_Output").Text);
         }
     }

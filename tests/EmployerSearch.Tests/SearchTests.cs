@@ -227,6 +227,7 @@ namespace EmployerSearch.Tests
 
             Assert.Equal("", Page("<p>021-555-0100, 555-555-0100 or 214 555 0100</p>").phone);
             Assert.Equal("jo@x.com", Page("<p>Reply to: &#106;&#111;&#64;&#120;&#46;&#99;&#111;&#109;</p>").email);
+            Assert.Equal("hr@acme.com", Page("<a href=\"/apply\">Apply now &#128512;</a><p>hr@acme.com</p>").email);
             Assert.False(Page("<p>No way to reach us.</p>").Valid());
         }
 
