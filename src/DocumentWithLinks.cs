@@ -217,10 +217,14 @@ namespace EmployerSearch
 							i--;
 
 						// A reference with no digits, such as "&#;", emits nothing. A value above
-						// 65535, such as an emoji, gives a surrogate pair. A digit run too long for
-						// Int32 makes Convert.ToInt32 throw OverflowException.
+						// 65535, such as an emoji, gives a surrogate pair; one past the last code
+						// point makes ConvertFromUtf32 throw, and a digit run too long for Int32
+						// makes Convert.ToInt32 throw OverflowException.
 						if (code.Length > 0)
-							sDecoded += Char.ConvertFromUtf32(Convert.ToInt32(code));
+						{
+							int value = Convert.ToInt32(code);
+							sDecoded += value > 0xFFFF ? Char.ConvertFromUtf32(value) : Convert.ToChar(value).ToString();
+						}
 					}
 					else if (!Char.IsControl(c))
 						sDecoded += c;
