@@ -1909,13 +1909,13 @@ namespace EmployerSearch
         private void emailToolStripMenuIte_Click(object sender, EventArgs e)
         {
             // Bring up options
+            if (treeCampaign.SelectedNode == null) return;
             EmployerSearch.Forms.EmailCampaign dialog = new EmployerSearch.Forms.EmailCampaign();
             
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 // Get the campaign
                 TreeNode campaign;
-                if (treeCampaign.SelectedNode == null) return;
                 if (treeCampaign.SelectedNode.Level > 0)
                     campaign = treeCampaign.SelectedNode.Parent;
                 else
